@@ -123,6 +123,14 @@ namespace PDFConverter
         PSD = 20 /*  Photoshop Images */
     };
 
+    public struct RECT
+    {
+        public int left;
+        public int top;
+        public int right;
+        public int bottom;
+    }
+
     /// <summary>
     /// Can't use System.Drawing.Rectangle, RECT contains four members: left, top, right, bottom.
     /// Rectangle contains four members: left, top, width, height.
