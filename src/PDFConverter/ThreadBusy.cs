@@ -8,8 +8,8 @@ namespace PDFConverter
     /// </summary>
     public static class ThreadBusy
     {
-        static bool temp;
-        static bool _isBusy = false;
+        static volatile bool temp;
+        static volatile bool _isBusy = false;
         static int _threadNum = 0;      //线程个数
 
         /// <summary>
@@ -56,7 +56,7 @@ namespace PDFConverter
         {
             temp = true;
 
-            while (temp)
+            while (temp && _isBusy)
             {
                 Thread.Sleep(100);
             }
