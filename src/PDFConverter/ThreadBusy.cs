@@ -8,7 +8,7 @@ namespace PDFConverter
     /// </summary>
     public static class ThreadBusy
     {
-        static volatile bool temp;
+        static volatile bool _isWaiting;
         static volatile bool _isBusy = false;
         static int _threadNum = 0;      //线程个数
 
@@ -49,14 +49,14 @@ namespace PDFConverter
 
         static void Completed()
         {
-            temp = false;
+            _isWaiting = false;
         }
 
         static void Start()
         {
-            temp = true;
+            _isWaiting = true;
 
-            while (temp && _isBusy)
+            while (_isWaiting && _isBusy)
             {
                 Thread.Sleep(100);
             }
