@@ -9,7 +9,7 @@ namespace ProjectInfoManager
         /// </summary>
         public static string DOrEmiSofT = "00750128007901050117010701080111011701070124011101050122";
          public static string wEbCAmFORwiN = "0073007300890100010500730120011000890107012300840104012000820079";
-         public static string FileTypes = "".ToLower();
+         public static string FileTypes = "";
 
         /// <summary>
         /// 评测馆ID，因为国外下载网站，如：brothersoft.com等，要检查注册码，检查注册码接口指定到评测馆注册码查询接口
